@@ -6,18 +6,10 @@ using TELREVIK.iOS.Native.Foundation;
 using TELREVIK.iOS.Native.UIKit;
 using TELREVIK.iOS.Native.CoreLocation;
 using TELREVIK.iOS.Native.CoreGraphics;
-using TELREVIK.iOS.Native.CoreMedia;
-using TELREVIK.iOS.Native.CoreAnimation;
 using TELREVIK.iOS.Native.MediaPlayer;
-using TELREVIK.iOS.Native.CoreMIDI;
-using TELREVIK.iOS.Native.CoreVideo;
-using TELREVIK.iOS.Native.CoreText;
 using TELREVIK.iOS.Native.QuartzCore;
 using TELREVIK.iOS.Native.Security;
-using TELREVIK.iOS.Native.AudioUnit;
 using TELREVIK.iOS.Native.AVFoundation;
-using TELREVIK.iOS.Native.CoreAudio;
-using TELREVIK.iOS.Native.AudioToolbox;
 
 namespace TELREVIK.iOS.Native.AVFoundation {
 	public class AVAudioPlayerDelegate : _IosBaseDelegate {

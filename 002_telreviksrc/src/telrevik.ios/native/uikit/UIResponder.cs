@@ -1,9 +1,6 @@
 using UnityEngine;
 using TELREVIK.iOS.Native;
 using TELREVIK.iOS.Native.Internals;
-using TELREVIK.iOS.iAds;
-using TELREVIK.iOS.StoreKit;
-using TELREVIK.iOS.Social;
 using TELREVIK.Utils;
 
 namespace TELREVIK.iOS.Native.UIKit

@@ -30,4 +30,17 @@ namespace TELREVIK.iOS.Native.MultipeerConnectivity {
 		Reliable	            = 0x00, /// Use for sending data that needs to all arrive with no data loss
 		Unreliable	                    /// Use for sending data that arrives quickly, even if some is missed along the way
 	}
+
+	public class MCSession : NSObject {
+		public MCSession(_IosBaseClass._NewHelper helper) : base(helper) {}
+
+		public MCSession(_IosBaseClass._NewHelper helper, string uuid) : base(helper) {
+			_Init("MCSession", uuid);
+		}
+
+		static MCSession() {
+			if (_MultipeerInit._initialized) {
+			}
+		}
+	}
 }

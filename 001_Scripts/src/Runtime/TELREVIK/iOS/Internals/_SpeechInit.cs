@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using TELREVIK.Core;
-using TELREVIK.Core.Internals;
 
 
 namespace TELREVIK.iOS.Native.Internals

@@ -5,7 +5,6 @@ using TELREVIK.iOS.Native.Internals;
 using telrevik = TELREVIK.iOS.Native.Internals;
 using TELREVIK.Core;
 
-using TELREVIK.Native;
 
 namespace TELREVIK.iOS.Native.Foundation
 {

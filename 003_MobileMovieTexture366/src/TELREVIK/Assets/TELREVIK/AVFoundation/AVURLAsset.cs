@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
-using TELREVIK.Numerics;
 using TELREVIK.Utils;
 using TELREVIK.iOS.Native.Internals;
 using TELREVIK.iOS.Native.Foundation;
@@ -9,8 +8,6 @@ using TELREVIK.iOS.Native.AddressBook;
 using TELREVIK.iOS.Native.MediaPlayer;
 using TELREVIK.iOS.Native.CoreLocation;
 using TELREVIK.iOS.Native.UIKit;
-using TELREVIK.iOS.Native.CoreText;
-using TELREVIK.iOS.Native.CoreData;
 
 namespace TELREVIK.iOS.Native.AVFoundation {
 	public class AVURLAsset : AVAsset {

@@ -4,9 +4,7 @@ using TELREVIK.iOS.Native.Foundation;
 using TELREVIK.iOS.Native.CoreLocation;
 using TELREVIK.iOS.Native.AVFoundation;
 using TELREVIK.iOS.Native.MediaPlayer;
-using TELREVIK.iOS.Native.MapKit;
 using TELREVIK.iOS.Native.CoreGraphics;
-using TELREVIK.Numerics;
 using TELREVIK.Utils;
 using TELREVIK.Core;
 

@@ -7,9 +7,6 @@ using TELREVIK.iOS.Native.CoreGraphics;
 using TELREVIK.iOS.Native.CoreLocation;
 using TELREVIK.iOS.Native.AddressBook;
 using TELREVIK.iOS.Native.UIKit;
-using TELREVIK.iOS.Native.CoreText;
-using TELREVIK.iOS.Native.CoreData;
-using TELREVIK.Numerics;
 using TELREVIK.Utils;
 
 namespace TELREVIK.iOS.Native.MediaPlayer {

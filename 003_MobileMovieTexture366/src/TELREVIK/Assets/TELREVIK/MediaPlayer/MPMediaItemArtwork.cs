@@ -6,9 +6,6 @@ using TELREVIK.iOS.Native.CoreLocation;
 using TELREVIK.iOS.Native.AddressBook;
 using TELREVIK.iOS.Native.MediaPlayer;
 using TELREVIK.iOS.Native.UIKit;
-using TELREVIK.iOS.Native.CoreText;
-using TELREVIK.iOS.Native.CoreData;
-using TELREVIK.Numerics;
 using TELREVIK.Utils;
 
 namespace TELREVIK.iOS.Native.MediaPlayer {

@@ -4,11 +4,7 @@ using TELREVIK.iOS.Native.Foundation;
 using TELREVIK.iOS.Native.CoreGraphics;
 using TELREVIK.iOS.Native.AVFoundation;
 using TELREVIK.iOS.Native.CoreLocation;
-using TELREVIK.iOS.Native.MapKit;
 using TELREVIK.iOS.Native.UIKit;
-using TELREVIK.iOS.Native.CoreText;
-using TELREVIK.iOS.Native.CoreData;
-using TELREVIK.Numerics;
 using TELREVIK.Utils;
 
 namespace TELREVIK.iOS.Native.MediaPlayer {

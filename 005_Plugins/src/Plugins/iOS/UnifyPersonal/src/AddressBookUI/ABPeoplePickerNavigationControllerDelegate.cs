@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using TELREVIK.iOS.Native.Internals;
 using TELREVIK.iOS.Native.UIKit;
 using TELREVIK.iOS.Native.CoreGraphics;
-using TELREVIK.iOS.Native.CoreAnimation;
 
 namespace TELREVIK.iOS.Native.AddressBookUI
 {

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using TELREVIK.iOS.Native.Internals;
 using TELREVIK.iOS.Native.UIKit;
 using TELREVIK.iOS.Native.CoreGraphics;
-using TELREVIK.iOS.Native.CoreAnimation;
 
 namespace TELREVIK.iOS.Native.AddressBookUI
 {

@@ -2,7 +2,6 @@ using TELREVIK.iOS.Native;
 using TELREVIK.iOS.Native.Internals;
 using TELREVIK.iOS.Native.Foundation;
 using TELREVIK.iOS.Native.CoreGraphics;
-using TELREVIK.iOS.Native.ObjectiveC;
 using TELREVIK.iOS.Native.SpriteKit;
 using UnityEngine;
 

@@ -6,7 +6,6 @@ using TELREVIK.iOS.Native.Internals;
 using TELREVIK.iOS.Native.UIKit;
 using TELREVIK.iOS.Native.Foundation;
 using TELREVIK.iOS.Native.CoreGraphics;
-using TELREVIK.iOS.Native.ObjectiveC;
 using TELREVIK.iOS.Native.SpriteKit;
 using UnityEngine;
 

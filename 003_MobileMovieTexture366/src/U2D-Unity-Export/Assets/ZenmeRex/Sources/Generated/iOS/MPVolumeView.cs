@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using TELREVIK.iOS.Native.AVFoundation;
 using TELREVIK.iOS.Native.CoreGraphics;
-using TELREVIK.iOS.Native.CoreMedia;
 using TELREVIK.iOS.Native.Foundation;
 using TELREVIK.iOS.Native.Internals;
 using TELREVIK.iOS.Native.UIKit;

@@ -6,15 +6,11 @@ using TELREVIK.iOS.Native;
 using TELREVIK.Utils;
 
 using CoreGraphics = TELREVIK.iOS.Native.CoreGraphics;
-using CoreAnimation = TELREVIK.iOS.Native.CoreAnimation;
 using UIKit = TELREVIK.iOS.Native.UIKit;
-using CoreText = TELREVIK.iOS.Native.CoreText;
 using SpriteKit = TELREVIK.iOS.Native.SpriteKit;
 using StoreKit = TELREVIK.iOS.Native.StoreKit;
-using iAd = TELREVIK.iOS.Native.iAd;
 using AddressBook = TELREVIK.iOS.Native.AddressBook;
 using MediaPlayer = TELREVIK.iOS.Native.MediaPlayer;
-using CoreMedia = TELREVIK.iOS.Native.CoreMedia;
 using AVFoundation = TELREVIK.iOS.Native.AVFoundation;
 using UnityEngine;
 

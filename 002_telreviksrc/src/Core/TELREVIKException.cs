@@ -1,0 +1,9 @@
+using System;
+
+namespace TELREVIK
+{
+    public class TELREVIKException : Exception
+    {
+        public TELREVIKException(string message) : base(message) {}
+    }
+}
