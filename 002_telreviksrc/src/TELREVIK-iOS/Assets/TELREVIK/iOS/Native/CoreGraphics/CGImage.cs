@@ -17,7 +17,7 @@ namespace TELREVIK.iOS.Native.CoreGraphics
         protected static extern string UP_CGImage_fromTexture2D(Color32[] data, int width, int height);
 
         [DllImport("__Internal")]
-        protected static extern bool UP_CGImage_toTexture2D(string image, Color32[] data, int width, int height);
+        protected static extern bool UP_CGImage_toTexture2D(string image, [Out] Color32[] data, int width, int height);
 
         // Misc
         [DllImport("__Internal")]
