@@ -177,10 +177,10 @@ namespace TELREVIK.iOS.Native.SpriteKit
 		/// </summary>
 		/// <returns>The keyframe value for index.</returns>
 		/// <param name="index">Index.</param>
-		public virtual SKKeyframeSequence GetKeyframeValue(uint index)
+		public virtual object GetKeyframeValue(uint index)
 		{
 			var _rc_ = UP_SKKeyframeSequence_getKeyframeValueForIndex_(Uuid, index);
-			return _ObjectCache._Create (typeof(SKKeyframeSequence),_rc_) as SKKeyframeSequence;
+			return _Serializer._Deserialize ((object)_rc_);
 		}
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "UP_SKKeyframeSequence_removeKeyframeAtIndex_")]
 		protected extern static void UP_SKKeyframeSequence_removeKeyframeAtIndex_(string objUuid, uint index);

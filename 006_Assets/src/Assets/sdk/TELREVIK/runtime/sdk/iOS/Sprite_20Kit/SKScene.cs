@@ -182,9 +182,9 @@ namespace TELREVIK.iOS.Native.SpriteKit
 			get { return InstancesRespondToSelector("init"); }
 		}
 
-		public static object Node()
+		public static SKScene Node()
 		{
-			return _Serializer._Deserialize(UP_SKScene_node());
+			return _ObjectCache._Create(typeof(SKScene), UP_SKScene_node()) as SKScene;
 		}
 
 		/// <summary>
