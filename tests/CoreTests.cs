@@ -102,6 +102,7 @@ public class CoreTests
         Assert.Same(url, _ObjectCache._Create(typeof(NSURL), "NSURL#unknown"));
         Assert.Null(_ObjectCache._Create(typeof(NSURL), ""));
         Assert.Null(_ObjectCache._Create(typeof(NSURL), null));
+        Assert.Null(_ObjectCache._Create(typeof(UITextFieldDelegate), "UP_UITextFieldDelegate#unknown"));
     }
 
     [Fact]

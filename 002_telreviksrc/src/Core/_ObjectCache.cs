@@ -27,7 +27,8 @@ namespace TELREVIK.iOS.Native.Internals
                     if (cached != null && type.IsInstanceOfType(cached)) return cached;
                 }
             }
-            if (type.IsAbstract) return null;
+            // A protocol object is only ever made by its C# delegate: its (helper, string) constructor makes a new one.
+            if (type.IsAbstract || typeof(_IosBaseDelegate).IsAssignableFrom(type)) return null;
             return Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
                 null, new object[] { _IosBaseClass._newHelper, uuid }, null);
         }
