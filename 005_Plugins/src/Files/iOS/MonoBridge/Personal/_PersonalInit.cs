@@ -230,8 +230,8 @@ namespace TELREVIK.iOS.Native.EventKit {
 
 	
 	public enum EKEntityMask  {
-		Event = 0,
-		Reminder = 1,
+		Event = 1,
+		Reminder = 2,
 	}
 
 	
