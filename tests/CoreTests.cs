@@ -101,6 +101,9 @@ public class CoreTests
         Assert.IsType<NSURL>(url);
         Assert.Same(url, _ObjectCache._Create(typeof(NSURL), "NSURL#unknown"));
         Assert.Null(_ObjectCache._Create(typeof(NSURL), ""));
+        var path = new CGPath(_IosBaseClass._newHelper, "CGPath#known");
+        Assert.Same(path, _Serializer._Deserialize(_Serializer._Serialize(path)));
+        Assert.IsType<TELREVIK.iOS.Native.CoreFoundation.CFType>(_Serializer._Deserialize("{\"type\":\"CFType\",\"value\":\"CGColor#new\"}"));
         Assert.Null(_ObjectCache._Create(typeof(NSURL), null));
         Assert.Null(_ObjectCache._Create(typeof(UITextFieldDelegate), "UP_UITextFieldDelegate#unknown"));
     }
