@@ -263,10 +263,9 @@ namespace TELREVIK.iOS.Native.Foundation
             return (NSExpressionType)gcHandle;
         }
 
-        public virtual NSExpression ExpressionValue(object anObject, System.Collections.Generic.Dictionary<object, object> context)
+        public virtual object ExpressionValue(object anObject, System.Collections.Generic.Dictionary<object, object> context)
         {
-            string resultUuid = UP_NSExpression_expressionValueWithObject_context_(Uuid, Internals._Serializer._Serialize(anObject), Internals._Serializer._Serialize(context));
-            return Internals._ObjectCache._Create(typeof(NSExpression), resultUuid) as NSExpression;
+            return Internals._Serializer._Deserialize(UP_NSExpression_expressionValueWithObject_context_(Uuid, Internals._Serializer._Serialize(anObject), Internals._Serializer._Serialize(context)));
         }
 
         public virtual string Function()
