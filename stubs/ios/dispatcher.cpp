@@ -53,6 +53,13 @@ std::string quote(const char* text) {
 
 std::string text(const up_arg& arg) { return arg.text ? arg.text : ""; }
 
+// Stores the value set for (object, key); nil takes it away.
+void store(const char* objUuid, const std::string& key, const char* value) {
+    std::pair<std::string, std::string> slot(objUuid ? objUuid : "", key);
+    if (value) values[slot] = value;
+    else values.erase(slot);
+}
+
 // The property that UP_<Class>_get_<name> / UP_<Class>_set_<name> reads or writes, or "".
 std::string property(const std::string& name, const char* kind) {
     std::string prefix = "UP_" + className(name) + "_" + kind + "_";
@@ -86,8 +93,7 @@ extern "C" const char* up_dispatch(const char* cname, int argc, const up_arg* ar
         return value == values.end() ? nullptr : give(value->second);
     }
     if (!set.empty() && argc == 2) {
-        if (args[1].text) values[{text(args[0]), set}] = args[1].text;
-        else values.erase({text(args[0]), set});
+        store(args[0].text, set, args[1].text);
         return nullptr;
     }
     // 5. the byte bridges keep and copy real bytes and sizes
@@ -148,8 +154,7 @@ extern "C" char* UP_StandIn_get(const char* objUuid, const char* key) {
 
 extern "C" void UP_StandIn_set(const char* objUuid, const char* key, const char* value) {
     std::lock_guard<std::recursive_mutex> guard(lock);
-    if (value) values[{objUuid ? objUuid : "", key}] = value;
-    else values.erase({objUuid ? objUuid : "", key});
+    store(objUuid, key, value);
 }
 
 extern "C" char* UP_StandIn_lastCall(const char* name) {
