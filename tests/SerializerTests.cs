@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using TELREVIK.iOS.Native.Foundation;
 using TELREVIK.iOS.Native.Internals;
 using TELREVIK.Utils;
@@ -42,6 +43,21 @@ public class SerializerTests
         transform[0, 0] = 2; transform[0, 1] = 0.5f; transform[1, 0] = -1; transform[1, 1] = 3; transform[2, 0] = 7; transform[2, 1] = 9;
         var back = (Matrix4x4) RoundTrip(transform);
         Assert.Equal(new[] { 2f, 0.5f, -1f, 3f, 7f, 9f }, new[] { back[0, 0], back[0, 1], back[1, 0], back[1, 1], back[2, 0], back[2, 1] });
+    }
+
+    [Fact]
+    public void NumbersSurviveTheRoundTripUnderACultureWithADecimalComma()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try {
+            Assert.Equal(2.5, RoundTrip(2.5));
+            var rect = (Rect) RoundTrip(new Rect(0.5f, 1, 2, 3));
+            Assert.Equal(new[] { 0.5f, 1f, 2f, 3f }, new[] { rect.x, rect.y, rect.width, rect.height });
+        }
+        finally {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 
     [Fact]

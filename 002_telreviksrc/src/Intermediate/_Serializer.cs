@@ -1,6 +1,7 @@
 using TELREVIK.Core;
 using TELREVIK.Utils;
 using System;
+using System.Globalization;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Collections;
@@ -92,32 +93,32 @@ namespace TELREVIK.iOS.Native.Internals {
                     json = "{\"type\":\"ulong\",\"value\":" + obj.ToString() + "}";
                 }
                 else if (obj is float) {
-                    json = "{\"type\":\"float\",\"value\":" + string.Format("{0:0.0###########}", obj) + "}";
+                    json = "{\"type\":\"float\",\"value\":" + string.Format(CultureInfo.InvariantCulture, "{0:0.0###########}", obj) + "}";
                 }
                 else if (obj is double) {
-                    json = "{\"type\":\"double\",\"value\":" + string.Format("{0:0.0###########}", obj) + "}";
+                    json = "{\"type\":\"double\",\"value\":" + string.Format(CultureInfo.InvariantCulture, "{0:0.0###########}", obj) + "}";
                 }
                 else if (obj is decimal) {
-                    json = "{\"type\":\"decimal\",\"value\":" + string.Format("{0:0.0###########}", obj) + "}";
+                    json = "{\"type\":\"decimal\",\"value\":" + string.Format(CultureInfo.InvariantCulture, "{0:0.0###########}", obj) + "}";
                 }
                 else if (obj is DateTime) {
-                    json = "{\"type\":\"DateTime\",\"value\":" + ((DateTime) obj).ToUniversalTime().Ticks / 10000000.0 + "}";
+                    json = "{\"type\":\"DateTime\",\"value\":" + (((DateTime) obj).ToUniversalTime().Ticks / 10000000.0).ToString(CultureInfo.InvariantCulture) + "}";
                 }
                 else if (obj is Vector2) {
                     Vector2 vec = (Vector2) obj;
-                    json = "{\"type\":\"Point\",\"value\":{\"x\":" + vec.x + ",\"y\":" + vec.y + "}}";
+                    json = "{\"type\":\"Point\",\"value\":{\"x\":" + vec.x.ToString(CultureInfo.InvariantCulture) + ",\"y\":" + vec.y.ToString(CultureInfo.InvariantCulture) + "}}";
                 }
                 else if (obj is Size) {
                     Size size = (Size) obj;
-                    json = "{\"type\":\"Size\",\"value\":{\"width\":" + size.Width + ",\"height\":" + size.Height + "}}";
+                    json = "{\"type\":\"Size\",\"value\":{\"width\":" + size.Width.ToString(CultureInfo.InvariantCulture) + ",\"height\":" + size.Height.ToString(CultureInfo.InvariantCulture) + "}}";
                 }
                 else if (obj is Rect) {
                     Rect rect = (Rect) obj;
-                    json = "{\"type\":\"Rectangle\",\"value\":{\"x\":" + rect.x + ",\"y\":" + rect.y + ",\"width\":" + rect.width + ",\"height\":" + rect.height + "}}";
+                    json = "{\"type\":\"Rectangle\",\"value\":{\"x\":" + rect.x.ToString(CultureInfo.InvariantCulture) + ",\"y\":" + rect.y.ToString(CultureInfo.InvariantCulture) + ",\"width\":" + rect.width.ToString(CultureInfo.InvariantCulture) + ",\"height\":" + rect.height.ToString(CultureInfo.InvariantCulture) + "}}";
                 }
                 else if (obj is Matrix4x4) {
                     Matrix4x4 matrix = (Matrix4x4) obj;
-                    json = "{\"type\":\"AffineTransform\",\"value\":{\"a\":" + matrix[0,0] + ",\"b\":" + matrix[0,1] + ",\"c\":" + matrix[1,0] + ",\"d\":" + matrix[1,1] + ",\"tx\":" + matrix[2,0] + ",\"ty\":" + matrix[2,1] + "}}";
+                    json = "{\"type\":\"AffineTransform\",\"value\":{\"a\":" + matrix[0,0].ToString(CultureInfo.InvariantCulture) + ",\"b\":" + matrix[0,1].ToString(CultureInfo.InvariantCulture) + ",\"c\":" + matrix[1,0].ToString(CultureInfo.InvariantCulture) + ",\"d\":" + matrix[1,1].ToString(CultureInfo.InvariantCulture) + ",\"tx\":" + matrix[2,0].ToString(CultureInfo.InvariantCulture) + ",\"ty\":" + matrix[2,1].ToString(CultureInfo.InvariantCulture) + "}}";
                 }
                 else {
                     MethodInfo method = obj.GetType().GetMethod("_Serialize", new Type[0]);
