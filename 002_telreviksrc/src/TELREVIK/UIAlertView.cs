@@ -588,7 +588,7 @@ if(_CoreInit._initialized) {}
       if(_ShouldEnableFirstOtherButtonHandler != null) {
         return _ShouldEnableFirstOtherButtonHandler(alertView);
       }
-      return false;
+      return true;
     }
 
     internal Func<UIAlertView,bool> _ShouldEnableFirstOtherButtonHandler;
