@@ -171,10 +171,12 @@ public class ControllerTests
         web.DidStartLoad += (s, e) => events.Add(s);
         web.DidFinishLoad += (s, e) => events.Add("finish");
         web.DidFailLoad += (s, e) => events.Add(e.error);
-        web.shouldStartLoadHandler = (w, r, type) => r == request && type == UIWebViewNavigationType.LinkClicked;
         var handler = StandIn.Get(web.Uuid, "delegate");
         var me = new Dictionary<string, object> { { "webView", web.Uuid } };
         var load = new Dictionary<string, object> { { "webView", web.Uuid }, { "request", request.Uuid }, { "navigationType", 0 } };
+        // with no start-load handler the page loads, as iOS does
+        Assert.Equal(true, _Serializer._Deserialize(StandIn.InvokeHandler(handler, "_webView_shouldStartLoadWithRequest_navigationType__handler", load)));
+        web.shouldStartLoadHandler = (w, r, type) => r == request && type == UIWebViewNavigationType.LinkClicked;
         Assert.Equal(true, _Serializer._Deserialize(StandIn.InvokeHandler(handler, "_webView_shouldStartLoadWithRequest_navigationType__handler", load)));
         load["navigationType"] = 5;
         Assert.Equal(false, _Serializer._Deserialize(StandIn.InvokeHandler(handler, "_webView_shouldStartLoadWithRequest_navigationType__handler", load)));

@@ -477,7 +477,7 @@ namespace TELREVIK.iOS.Native.UIKit {
             }
     
             public override bool ShouldStartLoad (UIWebView webView, NSURLRequest request, UIWebViewNavigationType navigationType) {
-                return _ShouldStartLoadHandler != null && _ShouldStartLoadHandler (webView, request, navigationType);
+                return _ShouldStartLoadHandler == null || _ShouldStartLoadHandler (webView, request, navigationType);
             }
     
             public override void DidFinishLoad (UIWebView webView) {
