@@ -129,7 +129,8 @@ public class ViewTests
         Assert.Equal(false, _Serializer._Deserialize(StandIn.InvokeHandler(handler, "_textField_shouldChangeCharactersInRange_replacementString__handler", change)));
         var me = new Dictionary<string, object> { { "textField", field.Uuid } };
         Assert.Equal(true, _Serializer._Deserialize(StandIn.InvokeHandler(handler, "_textFieldShouldReturn__handler", me)));
-        Assert.Equal(false, _Serializer._Deserialize(StandIn.InvokeHandler(handler, "_textFieldShouldClear__handler", me)));
+        Assert.Equal(true, _Serializer._Deserialize(StandIn.InvokeHandler(handler, "_textFieldShouldClear__handler", me)));
+        Assert.Equal(true, _Serializer._Deserialize(StandIn.InvokeHandler(handler, "_textFieldShouldBeginEditing__handler", me)));
         StandIn.InvokeHandler(handler, "_textFieldDidBeginEditing__handler", me);
         StandIn.InvokeHandler(handler, "_textFieldDidEndEditing__handler", me);
         Assert.Equal(new object[] { field, "end" }, events);

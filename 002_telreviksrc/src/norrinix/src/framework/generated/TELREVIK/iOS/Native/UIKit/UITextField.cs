@@ -157,7 +157,7 @@ namespace TELREVIK.iOS.Native.UIKit
 
 			public override bool ShouldChangeCharactersIn(TELREVIK.iOS.Native.UIKit.UITextField textField,TELREVIK.iOS.Native.Foundation.NSRange range,string aString)
 			{
-				return (_ShouldChangeCharactersInHandler != null && _ShouldChangeCharactersInHandler(textField, range, aString));
+				return (_ShouldChangeCharactersInHandler == null || _ShouldChangeCharactersInHandler(textField, range, aString));
 			}
 
 			public override void DidBeginEditing(TELREVIK.iOS.Native.UIKit.UITextField textField)
@@ -174,22 +174,22 @@ namespace TELREVIK.iOS.Native.UIKit
 
 			public override bool ShouldBeginEditing(TELREVIK.iOS.Native.UIKit.UITextField textField)
 			{
-				return (_ShouldBeginEditingHandler != null && _ShouldBeginEditingHandler(textField));
+				return (_ShouldBeginEditingHandler == null || _ShouldBeginEditingHandler(textField));
 			}
 
 			public override bool ShouldClear(TELREVIK.iOS.Native.UIKit.UITextField textField)
 			{
-				return (_ShouldClearHandler != null && _ShouldClearHandler(textField));
+				return (_ShouldClearHandler == null || _ShouldClearHandler(textField));
 			}
 
 			public override bool ShouldEndEditing(TELREVIK.iOS.Native.UIKit.UITextField textField)
 			{
-				return (_ShouldEndEditingHandler != null && _ShouldEndEditingHandler(textField));
+				return (_ShouldEndEditingHandler == null || _ShouldEndEditingHandler(textField));
 			}
 
 			public override bool ShouldReturn(TELREVIK.iOS.Native.UIKit.UITextField textField)
 			{
-				return (_ShouldReturnHandler != null && _ShouldReturnHandler(textField));
+				return (_ShouldReturnHandler == null || _ShouldReturnHandler(textField));
 			}
 		}
 
