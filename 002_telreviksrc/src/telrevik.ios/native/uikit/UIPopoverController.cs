@@ -313,7 +313,7 @@ namespace TELREVIK.iOS.Native.UIKit
 			public override bool ShouldDismiss (UIPopoverController popoverController)
 			{
 				if (this._ShouldDismissHandler == null)
-					return false;
+					return true;
 
 				return this._ShouldDismissHandler (popoverController);
 			}
