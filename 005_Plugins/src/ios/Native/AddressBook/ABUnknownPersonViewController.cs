@@ -106,7 +106,7 @@ namespace TELREVIK.iOS.Native.AddressBookUI {
             }
             
             public override bool ShouldPerformDefaultActionForPerson (TELREVIK.iOS.Native.AddressBookUI.ABUnknownPersonViewController personViewController, TELREVIK.iOS.Native.AddressBook.ABRecord person, int property, int identifier) {
-                return _ShouldPerformDefaultActionForPersonHandler != null && _ShouldPerformDefaultActionForPersonHandler (personViewController, person, property, identifier);
+                return _ShouldPerformDefaultActionForPersonHandler == null || _ShouldPerformDefaultActionForPersonHandler (personViewController, person, property, identifier);
             }
         }
 
