@@ -20,7 +20,7 @@ namespace TELREVIK.iOS.Native.CoreGraphics
             this.dy = dy;
         }
         public string _Serialize() {
-            return "{\"dx\":"+dx+",\"dy\":"+dy+"}";
+            return "{\"dx\":"+dx.ToString(System.Globalization.CultureInfo.InvariantCulture)+",\"dy\":"+dy.ToString(System.Globalization.CultureInfo.InvariantCulture)+"}";
         }
         public static CGVector _Deserialize(object json) {
 
