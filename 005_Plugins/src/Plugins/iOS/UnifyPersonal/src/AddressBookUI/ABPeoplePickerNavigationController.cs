@@ -150,11 +150,11 @@ namespace TELREVIK.iOS.Native.AddressBookUI
 
             public override bool ShouldContinueAfterSelectingPerson(ABPeoplePickerNavigationController peoplePicker, AddressBook.ABRecord person)
             {
-                return (_ShouldContinueAfterSelectingPersonHandler != null ? _ShouldContinueAfterSelectingPersonHandler(peoplePicker, person) : false);
+                return (_ShouldContinueAfterSelectingPersonHandler != null ? _ShouldContinueAfterSelectingPersonHandler(peoplePicker, person) : true);
             }
             public override bool ShouldContinueAfterSelectingPersonWithPropertyAndIdentifier(ABPeoplePickerNavigationController peoplePicker, AddressBook.ABRecord person, int property, int identifier)
             {
-                return (_ShouldContinueAfterSelectingPersonWithPropertyAndIdentifierHandler != null ? _ShouldContinueAfterSelectingPersonWithPropertyAndIdentifierHandler(peoplePicker, person, property, identifier) : false);
+                return (_ShouldContinueAfterSelectingPersonWithPropertyAndIdentifierHandler != null ? _ShouldContinueAfterSelectingPersonWithPropertyAndIdentifierHandler(peoplePicker, person, property, identifier) : true);
             }
             public override void DidCancel(ABPeoplePickerNavigationController peoplePicker)
             {
