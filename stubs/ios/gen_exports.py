@@ -55,7 +55,7 @@ static double up_double(const char* r) { return r ? atof(r) : 0; }
 
 def entries(root):
     found = {}
-    for path in sorted(glob.glob(os.path.join(root, '0*', '**', '*.cs'), recursive=True)):
+    for path in sorted(glob.glob(os.path.join(root, 'src', '**', '*.cs'), recursive=True)):
         with open(path, encoding='utf-8-sig') as f:
             text = re.sub(r'/\*.*?\*/', '', f.read(), flags=re.S)
         for m in DECL.finditer(text):
