@@ -118,8 +118,8 @@ namespace TELREVIK.iOS.Native.AddressBookUI {
         
         public virtual ABAddressBook addressBook {
             get {
-                string addr = UP_ABUnknownPersonViewController_get_addressBook (Uuid);
-                return _ObjectCache._Create(typeof(ABAddressBook), addr) as ABAddressBook;
+                string uuid = UP_ABUnknownPersonViewController_get_addressBook (Uuid);
+                return _ObjectCache._Create(typeof(ABAddressBook), uuid) as ABAddressBook;
             } set {
                 UP_ABUnknownPersonViewController_set_addressBook (Uuid, value == null ? "" : value.Uuid);
             }
@@ -147,8 +147,8 @@ namespace TELREVIK.iOS.Native.AddressBookUI {
         }
         public virtual ABRecord displayedPerson {
             get {
-                string addr = UP_ABUnknownPersonViewController_get_displayedPerson (Uuid);
-                return _ObjectCache._Create(typeof(ABRecord), addr) as ABRecord;
+                string uuid = UP_ABUnknownPersonViewController_get_displayedPerson (Uuid);
+                return _ObjectCache._Create(typeof(ABRecord), uuid) as ABRecord;
             } set {
                 UP_ABUnknownPersonViewController_set_displayedPerson (Uuid, value == null ? "" : value.Uuid);
             }
@@ -162,8 +162,8 @@ namespace TELREVIK.iOS.Native.AddressBookUI {
         }
         public virtual ABUnknownPersonViewControllerDelegate unknownPersonViewDelegate {
             get {
-                string addr = UP_ABUnknownPersonViewController_get_unknownPersonViewDelegate (Uuid);
-                return _ObjectCache._Create(typeof(ABUnknownPersonViewControllerDelegate), addr) as ABUnknownPersonViewControllerDelegate;
+                string uuid = UP_ABUnknownPersonViewController_get_unknownPersonViewDelegate (Uuid);
+                return _ObjectCache._Create(typeof(ABUnknownPersonViewControllerDelegate), uuid) as ABUnknownPersonViewControllerDelegate;
             } set {
                 UP_ABUnknownPersonViewController_set_unknownPersonViewDelegate (Uuid, value == null ? "" : value.Uuid);
             }

@@ -78,10 +78,10 @@ namespace TELREVIK.iOS.Native.Foundation {
         /// </summary>
         public NSIndexSet() : base(_IosBaseClass._newHelper)
         {
-            string msg = _IosBaseClass.UP_NSObject_alloc_init("NSIndexSet");
-            if ( msg != null && msg.Length > 0 )
+            string uuid = _IosBaseClass.UP_NSObject_alloc_init("NSIndexSet");
+            if ( uuid != null && uuid.Length > 0 )
             {
-                _Init("NSIndexSet", msg);
+                _Init("NSIndexSet", uuid);
             }
             else
             {
@@ -91,10 +91,10 @@ namespace TELREVIK.iOS.Native.Foundation {
 
         public NSIndexSet(uint value) : base(_IosBaseClass._newHelper)
         {
-            string msg = UP_NSIndexSet_alloc_initWithIndex_("NSIndexSet", value);
-            if ( msg != null && msg.Length > 0 )
+            string uuid = UP_NSIndexSet_alloc_initWithIndex_("NSIndexSet", value);
+            if ( uuid != null && uuid.Length > 0 )
             {
-                _Init("NSIndexSet", msg);
+                _Init("NSIndexSet", uuid);
             }
             else
             {
@@ -104,10 +104,10 @@ namespace TELREVIK.iOS.Native.Foundation {
 
         public NSIndexSet(NSRange range) : base(_IosBaseClass._newHelper)
         {
-            string msg = UP_NSIndexSet_alloc_initWithIndexesInRange_("NSIndexSet", _Serializer._Serialize(range));
-            if ( msg != null && msg.Length > 0 )
+            string uuid = UP_NSIndexSet_alloc_initWithIndexesInRange_("NSIndexSet", _Serializer._Serialize(range));
+            if ( uuid != null && uuid.Length > 0 )
             {
-                _Init("NSIndexSet", msg);
+                _Init("NSIndexSet", uuid);
             }
             else
             {
@@ -117,10 +117,10 @@ namespace TELREVIK.iOS.Native.Foundation {
 
         public NSIndexSet(NSIndexSet indexSet) : base(_IosBaseClass._newHelper)
         {
-            string msg = UP_NSIndexSet_alloc_initWithIndexSet_("NSIndexSet", indexSet == null ? "" : indexSet.Uuid);
-            if ( msg != null && msg.Length > 0 )
+            string uuid = UP_NSIndexSet_alloc_initWithIndexSet_("NSIndexSet", indexSet == null ? "" : indexSet.Uuid);
+            if ( uuid != null && uuid.Length > 0 )
             {
-                _Init("NSIndexSet", msg);
+                _Init("NSIndexSet", uuid);
             }
             else
             {

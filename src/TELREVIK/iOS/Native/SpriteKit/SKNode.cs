@@ -78,11 +78,11 @@ namespace TELREVIK.iOS.Native.SpriteKit
         public SKNode()
             : base(MessageKit._IosBaseClass._newHelper)
         {
-            var temp = MessageKit._IosBaseClass.UP_NSObject_alloc_init("SKNode");
+            var uuid = MessageKit._IosBaseClass.UP_NSObject_alloc_init("SKNode");
             
-            if (temp != null && temp.Length > 0)
+            if (uuid != null && uuid.Length > 0)
             {
-                _Init("SKNode", temp);
+                _Init("SKNode", uuid);
             }
             else
             {

@@ -433,27 +433,27 @@ public class UIAlertView : UIView {
   }
 
   public UIAlertView() : base(_newHelper) {
-    string _s = _IosBaseClass.UP_NSObject_alloc_init("UIAlertView");
-    if(_s != null && _s.Length > 0) {
-      _Init("UIAlertView", _s);
+    string uuid = _IosBaseClass.UP_NSObject_alloc_init("UIAlertView");
+    if(uuid != null && uuid.Length > 0) {
+      _Init("UIAlertView", uuid);
     } else {
       _uuid = null;
     }
   }
 
   public UIAlertView(string title, string message, UIAlertViewDelegate aDelegate, string cancelButtonTitle, string otherButtonTitles) : base(_newHelper) {
-    string _s = UP_UIAlertView_alloc_initWithTitle_message_delegate_cancelButtonTitle_otherButtonTitles_("UIAlertView", title, message, aDelegate == null ? "" : aDelegate.Uuid, cancelButtonTitle, otherButtonTitles);
-    if(_s != null && _s.Length > 0) {
-      _Init("UIAlertView", _s);
+    string uuid = UP_UIAlertView_alloc_initWithTitle_message_delegate_cancelButtonTitle_otherButtonTitles_("UIAlertView", title, message, aDelegate == null ? "" : aDelegate.Uuid, cancelButtonTitle, otherButtonTitles);
+    if(uuid != null && uuid.Length > 0) {
+      _Init("UIAlertView", uuid);
     } else {
       _uuid = null;
     }
   }
 
   public UIAlertView(Rect frame) : base(_newHelper) {
-    string _s = UP_UIView_alloc_initWithFrame_("UIAlertView", _Serializer._Serialize(frame));
-    if(_s != null && _s.Length > 0) {
-      _Init("UIAlertView", _s);
+    string uuid = UP_UIView_alloc_initWithFrame_("UIAlertView", _Serializer._Serialize(frame));
+    if(uuid != null && uuid.Length > 0) {
+      _Init("UIAlertView", uuid);
     } else {
       _uuid = null;
     }

@@ -55,10 +55,10 @@ public class UIImage: NSObject
     
     public UIImage(): base(_IosBaseClass._newHelper)
     {
-        string _uuid = TELREVIK.iOS.Native.Internals._IosBaseClass.UP_NSObject_alloc_init("UIImage");
-        if((_uuid != null) && (_uuid.Length > 0))
+        string uuid = TELREVIK.iOS.Native.Internals._IosBaseClass.UP_NSObject_alloc_init("UIImage");
+        if((uuid != null) && (uuid.Length > 0))
         {
-            _Init("UIImage", _uuid);
+            _Init("UIImage", uuid);
         }
         else
         {
@@ -68,10 +68,10 @@ public class UIImage: NSObject
     
     public UIImage(NSData data): base(_IosBaseClass._newHelper)
     {
-        string _uuid = UP_UIImage_alloc_initWithData_("UIImage", ((data == null) ? "" : data.Uuid));
-        if((_uuid != null) && (_uuid.Length > 0))
+        string uuid = UP_UIImage_alloc_initWithData_("UIImage", ((data == null) ? "" : data.Uuid));
+        if((uuid != null) && (uuid.Length > 0))
         {
-            _Init("UIImage", _uuid);
+            _Init("UIImage", uuid);
         }
         else
         {
@@ -81,10 +81,10 @@ public class UIImage: NSObject
     
     public UIImage(string path): base(_IosBaseClass._newHelper)
     {
-        string _uuid = UP_UIImage_alloc_initWithContentsOfFile_("UIImage", path);
-        if((_uuid != null) && (_uuid.Length > 0))
+        string uuid = UP_UIImage_alloc_initWithContentsOfFile_("UIImage", path);
+        if((uuid != null) && (uuid.Length > 0))
         {
-            _Init("UIImage", _uuid);
+            _Init("UIImage", uuid);
         }
         else
         {
@@ -94,10 +94,10 @@ public class UIImage: NSObject
     
     public UIImage(CGImage cgImage): base(_IosBaseClass._newHelper)
     {
-        string _uuid = UP_UIImage_alloc_initWithCGImage_("UIImage", ((cgImage == null) ? "" : cgImage.Uuid));
-        if((_uuid != null) && (_uuid.Length > 0))
+        string uuid = UP_UIImage_alloc_initWithCGImage_("UIImage", ((cgImage == null) ? "" : cgImage.Uuid));
+        if((uuid != null) && (uuid.Length > 0))
         {
-            _Init("UIImage", _uuid);
+            _Init("UIImage", uuid);
         }
         else
         {
@@ -107,10 +107,10 @@ public class UIImage: NSObject
     
     public UIImage(CGImage cgImage, float scale, UIImageOrientation orientation): base(_IosBaseClass._newHelper)
     {
-        string _uuid = UP_UIImage_alloc_initWithCGImage_scale_orientation_("UIImage", ((cgImage == null) ? "" : cgImage.Uuid), scale, (int)orientation);
-        if((_uuid != null) && (_uuid.Length > 0))
+        string uuid = UP_UIImage_alloc_initWithCGImage_scale_orientation_("UIImage", ((cgImage == null) ? "" : cgImage.Uuid), scale, (int)orientation);
+        if((uuid != null) && (uuid.Length > 0))
         {
-            _Init("UIImage", _uuid);
+            _Init("UIImage", uuid);
         }
         else
         {
@@ -120,10 +120,10 @@ public class UIImage: NSObject
     
     public UIImage(NSData data, float scale): base(_IosBaseClass._newHelper)
     {
-        string _uuid = UP_UIImage_alloc_initWithData_scale_("UIImage", ((data == null) ? "" : data.Uuid), scale);
-        if((_uuid != null) && (_uuid.Length > 0))
+        string uuid = UP_UIImage_alloc_initWithData_scale_("UIImage", ((data == null) ? "" : data.Uuid), scale);
+        if((uuid != null) && (uuid.Length > 0))
         {
-            _Init("UIImage", _uuid);
+            _Init("UIImage", uuid);
         }
         else
         {

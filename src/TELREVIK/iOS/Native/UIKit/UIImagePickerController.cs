@@ -174,10 +174,10 @@ public class UIImagePickerController: UINavigationController
     
     public UIImagePickerController(): base(_IosBaseClass._newHelper)
     {
-        string _uuid = TELREVIK.iOS.Native.Internals._IosBaseClass.UP_NSObject_alloc_init("UIImagePickerController");
-        if((_uuid != null) && (_uuid.Length > 0))
+        string uuid = TELREVIK.iOS.Native.Internals._IosBaseClass.UP_NSObject_alloc_init("UIImagePickerController");
+        if((uuid != null) && (uuid.Length > 0))
         {
-            _Init("UIImagePickerController", _uuid);
+            _Init("UIImagePickerController", uuid);
         }
         else
         {

@@ -39,9 +39,9 @@ namespace TELREVIK.iOS.Native.UIKit
 
         public UIWindow(): base(_newHelper)
         {
-            var _uuid = _IosBaseClass.UP_NSObject_alloc_init("UIWindow");
-            if(_uuid != null && _uuid.Length > 0) {
-                _Init("UIWindow", _uuid);
+            var uuid = _IosBaseClass.UP_NSObject_alloc_init("UIWindow");
+            if(uuid != null && uuid.Length > 0) {
+                _Init("UIWindow", uuid);
             }
             else {
                 this._uuid = null;
@@ -50,9 +50,9 @@ namespace TELREVIK.iOS.Native.UIKit
         }
         public UIWindow(UnityEngine.Rect frame): base(_newHelper)
         {
-            var _uuid = UIView.UP_UIView_alloc_initWithFrame_("UIWindow", _Serializer._Serialize(frame));
-            if(_uuid != null && _uuid.Length > 0) {
-                _Init("UIWindow", _uuid);
+            var uuid = UIView.UP_UIView_alloc_initWithFrame_("UIWindow", _Serializer._Serialize(frame));
+            if(uuid != null && uuid.Length > 0) {
+                _Init("UIWindow", uuid);
             }
             else {
                 this._uuid = null;
