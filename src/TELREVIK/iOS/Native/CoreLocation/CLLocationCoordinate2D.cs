@@ -24,10 +24,10 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		
 		public static CLLocationCoordinate2D _Deserialize (System.Object json)
 		{
-			Dictionary<string, System.Object> construction = ((json is string) ? Json.Deserialize (json as string) : json) as Dictionary<string, System.Object>;
+			Dictionary<string, System.Object> dict = ((json is string) ? Json.Deserialize (json as string) : json) as Dictionary<string, System.Object>;
 
-			double latitudeValue = (double)Convert.ChangeType (construction ["latitude"], typeof(double));
-			double longitudeValue = (double)Convert.ChangeType (construction ["longitude"], typeof(double));
+			double latitudeValue = (double)Convert.ChangeType (dict ["latitude"], typeof(double));
+			double longitudeValue = (double)Convert.ChangeType (dict ["longitude"], typeof(double));
 			
 			return new CLLocationCoordinate2D (latitudeValue, longitudeValue);
 		}

@@ -74,8 +74,8 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		{
 			get
 			{
-				string uuid = UP_CLRegion_get_center(Uuid);
-				return (CLLocationCoordinate2D)_Serializer._Deserialize(uuid);
+				string json = UP_CLRegion_get_center(Uuid);
+				return (CLLocationCoordinate2D)_Serializer._Deserialize(json);
 			}
 		}
 

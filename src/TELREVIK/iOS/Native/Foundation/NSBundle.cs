@@ -7,7 +7,7 @@ namespace TELREVIK.iOS.Native.Foundation
 {
     public class NSBundle : NSObject
     {
-        #region Unity methods
+        #region Native methods
         [DllImport("__Internal")]
         protected static extern string UP_NSBundle_allBundles();
         
@@ -289,8 +289,8 @@ namespace TELREVIK.iOS.Native.Foundation
         /// </summary>
         public static object[] AllBundles()
         {
-            var unityObj = UP_NSBundle_allBundles();
-			return _Serializer._Deserialize(unityObj) as object[];
+            var json = UP_NSBundle_allBundles();
+			return _Serializer._Deserialize(json) as object[];
         }
 
         /// <summary>
@@ -298,8 +298,8 @@ namespace TELREVIK.iOS.Native.Foundation
         /// </summary>
         public static object[] AllFrameworks()
         {
-            var unityObj = UP_NSBundle_allFrameworks();
-			return _Serializer._Deserialize(unityObj) as object[];
+            var json = UP_NSBundle_allFrameworks();
+			return _Serializer._Deserialize(json) as object[];
         }
 
         /// <summary>
@@ -325,8 +325,8 @@ namespace TELREVIK.iOS.Native.Foundation
         /// </summary>
         public static object[] PreferredLocalizations(object[] localizationsArray)
         {
-            var unityObj = UP_NSBundle_preferredLocalizationsFromArray_(_Serializer._Serialize(localizationsArray));
-			return _Serializer._Deserialize(unityObj) as object[];
+            var json = UP_NSBundle_preferredLocalizationsFromArray_(_Serializer._Serialize(localizationsArray));
+			return _Serializer._Deserialize(json) as object[];
         }
 
         /// <summary>
@@ -334,8 +334,8 @@ namespace TELREVIK.iOS.Native.Foundation
         /// </summary>
         public static object[] PreferredLocalizations(object[] localizationsArray, object[] preferencesArray)
         {
-            var unityObj = UP_NSBundle_preferredLocalizationsFromArray_forPreferences_(_Serializer._Serialize(localizationsArray), _Serializer._Serialize(preferencesArray));
-			return _Serializer._Deserialize(unityObj) as object[];
+            var json = UP_NSBundle_preferredLocalizationsFromArray_forPreferences_(_Serializer._Serialize(localizationsArray), _Serializer._Serialize(preferencesArray));
+			return _Serializer._Deserialize(json) as object[];
         }
 
         /// <summary>
@@ -352,8 +352,8 @@ namespace TELREVIK.iOS.Native.Foundation
         /// </summary>
         public static object[] URLs(string ext, string subpath, NSURL bundleURL)
         {
-            var unityObj = UP_NSBundle_URLsForResourcesWithExtension_subdirectory_inBundleWithURL_(ext, subpath, (bundleURL == null ? "" : bundleURL.Uuid));
-			return _Serializer._Deserialize(unityObj) as object[];
+            var json = UP_NSBundle_URLsForResourcesWithExtension_subdirectory_inBundleWithURL_(ext, subpath, (bundleURL == null ? "" : bundleURL.Uuid));
+			return _Serializer._Deserialize(json) as object[];
         }
         #endregion
         
@@ -413,8 +413,8 @@ namespace TELREVIK.iOS.Native.Foundation
         /// </summary>
         public virtual object[] ExecutableArchitectures()
         {
-            var unityObj = UP_NSBundle_executableArchitectures(Uuid);
-			return _Serializer._Deserialize(unityObj) as object[];
+            var json = UP_NSBundle_executableArchitectures(Uuid);
+			return _Serializer._Deserialize(json) as object[];
         }
 
         /// <summary>
@@ -439,8 +439,8 @@ namespace TELREVIK.iOS.Native.Foundation
         /// </summary>
         public virtual Dictionary<object, object> InfoDictionary()
         {
-            var unityObj = UP_NSBundle_infoDictionary(Uuid);
-			return _Serializer._Deserialize(unityObj) as Dictionary<object, object>;
+            var json = UP_NSBundle_infoDictionary(Uuid);
+			return _Serializer._Deserialize(json) as Dictionary<object, object>;
         }
 
         /// <summary>
@@ -472,8 +472,8 @@ namespace TELREVIK.iOS.Native.Foundation
         /// </summary>
         public virtual object[] LoadNibNamed(string name, object owner, Dictionary<object, object> options)
         {
-            var unityObj = UP_NSBundle_loadNibNamed_owner_options_(Uuid, name, _Serializer._Serialize(owner), _Serializer._Serialize(options));
-			return _Serializer._Deserialize(unityObj) as object[];
+            var json = UP_NSBundle_loadNibNamed_owner_options_(Uuid, name, _Serializer._Serialize(owner), _Serializer._Serialize(options));
+			return _Serializer._Deserialize(json) as object[];
         }
 
         /// <summary>
@@ -481,8 +481,8 @@ namespace TELREVIK.iOS.Native.Foundation
         /// </summary>
         public virtual object[] Localizations()
         {
-            var unityObj = UP_NSBundle_localizations(Uuid);
-			return _Serializer._Deserialize(unityObj) as object[];
+            var json = UP_NSBundle_localizations(Uuid);
+			return _Serializer._Deserialize(json) as object[];
         }
 
         /// <summary>
@@ -490,8 +490,8 @@ namespace TELREVIK.iOS.Native.Foundation
         /// </summary>
         public virtual Dictionary<object, object> LocalizedInfoDictionary()
         {
-            var unityObj = UP_NSBundle_localizedInfoDictionary(Uuid);
-			return _Serializer._Deserialize(unityObj) as Dictionary<object, object>;
+            var json = UP_NSBundle_localizedInfoDictionary(Uuid);
+			return _Serializer._Deserialize(json) as Dictionary<object, object>;
         }
 
         /// <summary>
@@ -507,8 +507,8 @@ namespace TELREVIK.iOS.Native.Foundation
         /// </summary>
         public virtual object Object(string key)
         {
-            var unityObj = UP_NSBundle_objectForInfoDictionaryKey_(Uuid, key);
-            return _Serializer._Deserialize(unityObj);
+            var json = UP_NSBundle_objectForInfoDictionaryKey_(Uuid, key);
+            return _Serializer._Deserialize(json);
         }
 
         /// <summary>
@@ -548,8 +548,8 @@ namespace TELREVIK.iOS.Native.Foundation
         /// </summary>
         public virtual object[] Paths(string ext, string subpath)
         {
-            var unityObj = UP_NSBundle_pathsForResourcesOfType_inDirectory_(Uuid, ext, subpath);
-			return _Serializer._Deserialize(unityObj) as object[];
+            var json = UP_NSBundle_pathsForResourcesOfType_inDirectory_(Uuid, ext, subpath);
+			return _Serializer._Deserialize(json) as object[];
         }
 
         /// <summary>
@@ -557,8 +557,8 @@ namespace TELREVIK.iOS.Native.Foundation
         /// </summary>
         public virtual object[] Paths(string ext, string subpath, string localizationName)
         {
-            var unityObj = UP_NSBundle_pathsForResourcesOfType_inDirectory_forLocalization_(Uuid, ext, subpath, localizationName);
-			return _Serializer._Deserialize(unityObj) as object[];
+            var json = UP_NSBundle_pathsForResourcesOfType_inDirectory_forLocalization_(Uuid, ext, subpath, localizationName);
+			return _Serializer._Deserialize(json) as object[];
         }
 
         /// <summary>
@@ -566,8 +566,8 @@ namespace TELREVIK.iOS.Native.Foundation
         /// </summary>
         public virtual object[] PreferredLocalizations()
         {
-            var unityObj = UP_NSBundle_preferredLocalizations(Uuid);
-			return _Serializer._Deserialize(unityObj) as object[];
+            var json = UP_NSBundle_preferredLocalizations(Uuid);
+			return _Serializer._Deserialize(json) as object[];
         }
 
         /// <summary>
@@ -695,8 +695,8 @@ namespace TELREVIK.iOS.Native.Foundation
         /// </summary>
         public virtual object[] URLs(string ext, string subpath)
         {
-            var unityObj = UP_NSBundle_URLsForResourcesWithExtension_subdirectory_(Uuid, ext, subpath);
-			return _Serializer._Deserialize(unityObj) as object[];
+            var json = UP_NSBundle_URLsForResourcesWithExtension_subdirectory_(Uuid, ext, subpath);
+			return _Serializer._Deserialize(json) as object[];
         }
 
         /// <summary>
@@ -704,8 +704,8 @@ namespace TELREVIK.iOS.Native.Foundation
         /// </summary>
         public virtual object[] URLs(string ext, string subpath, string localizationName)
         {
-            var unityObj = UP_NSBundle_URLsForResourcesWithExtension_subdirectory_localization_(Uuid, ext, subpath, localizationName);
-			return _Serializer._Deserialize(unityObj) as object[];
+            var json = UP_NSBundle_URLsForResourcesWithExtension_subdirectory_localization_(Uuid, ext, subpath, localizationName);
+			return _Serializer._Deserialize(json) as object[];
         }
         #endregion
     }
