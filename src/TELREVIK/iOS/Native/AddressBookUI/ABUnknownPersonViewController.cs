@@ -196,8 +196,8 @@ namespace TELREVIK.iOS.Native.AddressBookUI {
             var optionals = new List<string>();
             _unknownPersonViewController_didResolveToPerson__handler_ref = new System.Action<ABUnknownPersonViewController, TELREVIK.iOS.Native.AddressBook.ABRecord>(DidResolveToPerson);
             _unknownPersonViewController_didResolveToPerson__handler = _unknownPersonViewController_didResolveToPerson__handler_ref;
-            Func<ABUnknownPersonViewController, TELREVIK.iOS.Native.AddressBook.ABRecord, int, int, bool> test1 = ShouldPerformDefaultActionForPerson;
-            if (test1.Method.DeclaringType != cbType) {
+            Func<ABUnknownPersonViewController, TELREVIK.iOS.Native.AddressBook.ABRecord, int, int, bool> shouldPerformDefaultAction = ShouldPerformDefaultActionForPerson;
+            if (shouldPerformDefaultAction.Method.DeclaringType != cbType) {
                 _unknownPersonViewController_shouldPerformDefaultActionForPerson_property_identifier__handler_ref = new System.Func<ABUnknownPersonViewController, TELREVIK.iOS.Native.AddressBook.ABRecord, int, int, bool>(ShouldPerformDefaultActionForPerson);
                 _unknownPersonViewController_shouldPerformDefaultActionForPerson_property_identifier__handler = _unknownPersonViewController_shouldPerformDefaultActionForPerson_property_identifier__handler_ref;
                 optionals.Add("unknownPersonViewController:shouldPerformDefaultActionForPerson:property:identifier:");

@@ -54,8 +54,8 @@ namespace TELREVIK.iOS.Native.CoreLocation {
         }
         public virtual DateTime timestamp {
             get {
-                var a = new System.DateTime((long)(UP_CLHeading_get_timestamp (Uuid) * 10000000), System.DateTimeKind.Utc);
-                return a;
+                var timestamp = new System.DateTime((long)(UP_CLHeading_get_timestamp (Uuid) * 10000000), System.DateTimeKind.Utc);
+                return timestamp;
             }
         }
         public virtual double trueHeading {

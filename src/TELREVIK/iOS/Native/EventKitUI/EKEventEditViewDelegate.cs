@@ -44,8 +44,8 @@ public abstract class EKEventEditViewDelegate : _IosBaseDelegate {
 
 		_eventEditViewController_didCompleteWithAction__handler_ref = new System.Action<EKEventEditViewController,EKEventEditViewAction>(this.DidComplete);
 		this._eventEditViewController_didCompleteWithAction__handler = _eventEditViewController_didCompleteWithAction__handler_ref;
-		System.Func<EKEventEditViewController,EKCalendar> func_EKEventEditViewControllerNSObject_upeventEditViewControllerDefaultCalendarForNewEvents = new System.Func<EKEventEditViewController,EKCalendar>(this.DefaultCalendarForNewEvents);
-		if (func_EKEventEditViewControllerNSObject_upeventEditViewControllerDefaultCalendarForNewEvents.Method.DeclaringType != thisType) {
+		System.Func<EKEventEditViewController,EKCalendar> defaultCalendarForNewEvents = new System.Func<EKEventEditViewController,EKCalendar>(this.DefaultCalendarForNewEvents);
+		if (defaultCalendarForNewEvents.Method.DeclaringType != thisType) {
 			_eventEditViewControllerDefaultCalendarForNewEvents__handler_ref = new System.Func<EKEventEditViewController,EKCalendar>(this.DefaultCalendarForNewEvents);
 			this._eventEditViewControllerDefaultCalendarForNewEvents__handler = _eventEditViewControllerDefaultCalendarForNewEvents__handler_ref;
 			optionals.Add("eventEditViewControllerDefaultCalendarForNewEvents:");

@@ -259,8 +259,8 @@ namespace TELREVIK.iOS.Native.Foundation
 
         public virtual NSExpressionType ExpressionType()
         {
-            uint gcHandle = UP_NSExpression_expressionType(Uuid);
-            return (NSExpressionType)gcHandle;
+            uint expressionType = UP_NSExpression_expressionType(Uuid);
+            return (NSExpressionType)expressionType;
         }
 
         public virtual object ExpressionValue(object anObject, System.Collections.Generic.Dictionary<object, object> context)

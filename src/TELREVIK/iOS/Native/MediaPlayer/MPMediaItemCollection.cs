@@ -92,8 +92,8 @@ namespace TELREVIK.iOS.Native.MediaPlayer {
 		
 		public virtual TELREVIK.iOS.Native.MediaPlayer.MPMediaType mediaTypes {
 			get {
-				int uuid = UP_MPMediaItemCollection_get_mediaTypes(Uuid);
-				return (TELREVIK.iOS.Native.MediaPlayer.MPMediaType)uuid;
+				int mediaTypes = UP_MPMediaItemCollection_get_mediaTypes(Uuid);
+				return (TELREVIK.iOS.Native.MediaPlayer.MPMediaType)mediaTypes;
 			}
 		}
 		

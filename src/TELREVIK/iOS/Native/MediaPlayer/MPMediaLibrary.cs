@@ -94,8 +94,8 @@ namespace TELREVIK.iOS.Native.MediaPlayer {
 		#region properties
 		public virtual System.DateTime lastModifiedDate {
 			get {
-				DateTime shanghaiTime = new DateTime((long)(UP_MPMediaLibrary_get_lastModifiedDate(Uuid) * 10000000.0), DateTimeKind.Utc);
-				return shanghaiTime;
+				DateTime lastModifiedDate = new DateTime((long)(UP_MPMediaLibrary_get_lastModifiedDate(Uuid) * 10000000.0), DateTimeKind.Utc);
+				return lastModifiedDate;
 			}
 		}
 		#endregion

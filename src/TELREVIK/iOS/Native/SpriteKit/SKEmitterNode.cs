@@ -480,8 +480,8 @@ namespace TELREVIK.iOS.Native.SpriteKit
         {
             get
             {
-                var objUuid = UP_SKEmitterNode_get_particleBlendMode(Uuid);
-                return (SKBlendMode)objUuid;
+                var blendMode = UP_SKEmitterNode_get_particleBlendMode(Uuid);
+                return (SKBlendMode)blendMode;
             }
             
             set

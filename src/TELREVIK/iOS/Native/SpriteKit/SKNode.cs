@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using UnityEngine;
-using MessageKit = TELREVIK.iOS.Native.Internals;
+using Internals = TELREVIK.iOS.Native.Internals;
 
 namespace TELREVIK.iOS.Native.SpriteKit 
 {
@@ -62,10 +62,10 @@ namespace TELREVIK.iOS.Native.SpriteKit
         [DllImport("__Internal")] protected static extern void UP_SKNode_runAction_withKey_(string objUuid, string action, string key);
         [DllImport("__Internal")] protected static extern void UP_SKNode_setScale_(string objUuid, float scale);
 
-        public SKNode(MessageKit._IosBaseClass._NewHelper helper)
+        public SKNode(Internals._IosBaseClass._NewHelper helper)
             : base(helper) { /* NOP */  }
 
-        public SKNode(MessageKit._IosBaseClass._NewHelper helper, string uuid)
+        public SKNode(Internals._IosBaseClass._NewHelper helper, string uuid)
             : base(helper)
         {
             _Init("SKNode", uuid);
@@ -76,9 +76,9 @@ namespace TELREVIK.iOS.Native.SpriteKit
         /// and binds this object to it.
         /// </summary>
         public SKNode()
-            : base(MessageKit._IosBaseClass._newHelper)
+            : base(Internals._IosBaseClass._newHelper)
         {
-            var uuid = MessageKit._IosBaseClass.UP_NSObject_alloc_init("SKNode");
+            var uuid = Internals._IosBaseClass.UP_NSObject_alloc_init("SKNode");
             
             if (uuid != null && uuid.Length > 0)
             {
@@ -92,7 +92,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
 
         static SKNode() 
         {
-            if (MessageKit._SpriteKitInit._initialized) { }
+            if (Internals._SpriteKitInit._initialized) { }
         }
         
         public static new bool InstancesRespondToSelector(string selectorName)
@@ -109,7 +109,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
         public static SKNode Node() 
         {
             var _ret = UP_SKNode_node();
-            return MessageKit._ObjectCache._Create(typeof(SKNode), _ret) as SKNode;
+            return Internals._ObjectCache._Create(typeof(SKNode), _ret) as SKNode;
         }
         
         // C: @property CGFloat alpha;
@@ -156,7 +156,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
         public virtual SKNode parent {
             get {
                 var _tmp = UP_SKNode_get_parent(this.Uuid);
-                return MessageKit._ObjectCache._Create(typeof(SKNode), _tmp) as SKNode;
+                return Internals._ObjectCache._Create(typeof(SKNode), _tmp) as SKNode;
             }
         }
 
@@ -172,9 +172,9 @@ namespace TELREVIK.iOS.Native.SpriteKit
         public virtual SKPhysicsBody physicsBody {
             get {
                 var _tmp = UP_SKNode_get_physicsBody(this.Uuid);
-                return MessageKit._ObjectCache._Create(typeof(SKPhysicsBody), _tmp) as SKPhysicsBody;
+                return Internals._ObjectCache._Create(typeof(SKPhysicsBody), _tmp) as SKPhysicsBody;
             }
-            set { UP_SKNode_set_physicsBody(this.Uuid, value == null ? string.Empty : ((MessageKit._IosBaseClass) value).Uuid); }
+            set { UP_SKNode_set_physicsBody(this.Uuid, value == null ? string.Empty : ((Internals._IosBaseClass) value).Uuid); }
         }
         
         // C: @property (nonatomic, assign, getter=position) CGPoint position;
@@ -192,7 +192,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
         public virtual SKScene scene {
             get {
                 var _tmp = UP_SKNode_get_scene(this.Uuid);
-                return MessageKit._ObjectCache._Create(typeof(SKScene), _tmp) as SKScene;
+                return Internals._ObjectCache._Create(typeof(SKScene), _tmp) as SKScene;
             }
         }
         
@@ -252,7 +252,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
         public virtual SKAction Action(string key) 
         {
             var _ret = UP_SKNode_actionForKey_(this.Uuid, key);
-            return MessageKit._ObjectCache._Create(typeof(SKAction), _ret) as SKAction;
+            return Internals._ObjectCache._Create(typeof(SKAction), _ret) as SKAction;
         }
 
         // C: -(void) addChild:(SKNode *)node;
@@ -271,7 +271,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
         public virtual SKNode ChildNode(string name) 
         {
             var _ret = UP_SKNode_childNodeWithName_(this.Uuid, name);
-            return MessageKit._ObjectCache._Create(typeof(SKNode), _ret) as SKNode;
+            return Internals._ObjectCache._Create(typeof(SKNode), _ret) as SKNode;
         }
 
         // C: - (BOOL) containsPoint:(CGPoint)p;
@@ -298,13 +298,13 @@ namespace TELREVIK.iOS.Native.SpriteKit
         // C: -(void)enumerateChildNodesWithName:(NSString *)name usingBlock:(void (^)(SKNode *node, BOOL *stop))block;
         public virtual void EnumerateChildNodes(string name, Action<SKNode, bool> block) 
         {
-            UP_SKNode_enumerateChildNodesWithName_usingBlock_(this.Uuid, name, block == null ? string.Empty : MessageKit._CallbackCache._Add(_enumerateChildNodesWithName_usingBlock__block_callback, block, this));
+            UP_SKNode_enumerateChildNodesWithName_usingBlock_(this.Uuid, name, block == null ? string.Empty : Internals._CallbackCache._Add(_enumerateChildNodesWithName_usingBlock__block_callback, block, this));
         }
 
         private static object _enumerateChildNodesWithName_usingBlock__block_callback(Delegate _callbackGeneric, Dictionary<string, object> args)
         {
             var callback = _callbackGeneric as Action<SKNode, bool>;
-            var node     = MessageKit._ObjectCache._Create(typeof(SKNode), args["node"] as string) as SKNode;
+            var node     = Internals._ObjectCache._Create(typeof(SKNode), args["node"] as string) as SKNode;
             var stop     = (bool) Convert.ChangeType(args["stop"], typeof(bool));
 
             callback.Invoke(node, stop);
@@ -340,7 +340,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
         public virtual SKNode NodeAtPoint(UnityEngine.Vector2 p) 
         {
             var _ret = UP_SKNode_nodeAtPoint_(this.Uuid, TELREVIK.iOS.Native.Internals._Serializer._Serialize(p));
-            return MessageKit._ObjectCache._Create(typeof(SKNode), _ret) as SKNode;
+            return Internals._ObjectCache._Create(typeof(SKNode), _ret) as SKNode;
         }
 
         // C: -(NSArray*) nodesAtPoint:(CGPoint) p;
@@ -388,7 +388,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
         // C: -(void) runAction:(SKAction *)action completion:(void (^)(void))block;
         public virtual void RunAction(SKAction action, Action block) 
         {
-            UP_SKNode_runAction_completion_(this.Uuid, action == null ? string.Empty : action.Uuid, block == null ? string.Empty : MessageKit._CallbackCache._Add(_runAction_completion__block_callback, block, this));
+            UP_SKNode_runAction_completion_(this.Uuid, action == null ? string.Empty : action.Uuid, block == null ? string.Empty : Internals._CallbackCache._Add(_runAction_completion__block_callback, block, this));
         }
 
         private static object _runAction_completion__block_callback(Delegate _callbackGeneric, Dictionary<string, object> args)

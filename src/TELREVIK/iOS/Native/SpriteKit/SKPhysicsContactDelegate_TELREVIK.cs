@@ -46,23 +46,23 @@ namespace TELREVIK.iOS.Native.SpriteKit
 		{
 			base._InitImplementedMethods();
 			var kTargetClassType = typeof(SKPhysicsContactDelegate);
-			var methodsToNull = new List<String>();
+			var implementedMethods = new List<String>();
 
 			if(new Action<SKPhysicsContact>(DidBegin).Method.DeclaringType != kTargetClassType)
 			{
 				_didBeginContact__handler_ref = DidBegin;
 				_didBeginContact__handler = _didBeginContact__handler_ref;
-				methodsToNull.Add("didBeginContact:");
+				implementedMethods.Add("didBeginContact:");
 			}
 			if(new Action<SKPhysicsContact>(DidEnd).Method.DeclaringType != kTargetClassType)
 			{
 				_didEndContact__handler_ref = DidEnd;
 				_didEndContact__handler = _didEndContact__handler_ref;
-				methodsToNull.Add("didEndContact:");
+				implementedMethods.Add("didEndContact:");
 			}
-			if(methodsToNull.Count > 0)
+			if(implementedMethods.Count > 0)
 			{
-				UP_ProtocolBase_add_optionals(Uuid, _Serializer._Serialize(methodsToNull));
+				UP_ProtocolBase_add_optionals(Uuid, _Serializer._Serialize(implementedMethods));
 			}
 		}
 
