@@ -107,7 +107,7 @@ public class AVSpeechSynthesizer : NSObject {
 			return _ObjectCache._Create (typeof (AVSpeechSynthesizerDelegate), uuid) as AVSpeechSynthesizerDelegate;
 		}
 		set {
-			UP_AVSpeechSynthesizer_set_delegate (Uuid, ((value == null) ? "" : ((_IosBaseClass) value).Uuid));
+			UP_AVSpeechSynthesizer_set_delegate (Uuid, ((value == null) ? "" : value.Uuid));
 		}
 	}
 	#endregion
@@ -289,7 +289,7 @@ public class AVSpeechSynthesizer : NSObject {
 	protected static extern void UP_AVSpeechSynthesizer_speakUtterance_ (string objUuid, string utterance);
 
 	public virtual void SpeakUtterance (AVSpeechUtterance utterance) {
-		UP_AVSpeechSynthesizer_speakUtterance_ (Uuid, ((utterance == null) ? "" : ((_IosBaseClass) utterance).Uuid));
+		UP_AVSpeechSynthesizer_speakUtterance_ (Uuid, ((utterance == null) ? "" : utterance.Uuid));
 	}
 
 	[DllImport ("__Internal")]

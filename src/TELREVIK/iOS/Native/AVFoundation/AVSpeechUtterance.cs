@@ -171,7 +171,7 @@ namespace TELREVIK.iOS.Native.AVFoundation
         {
             get
             {
-                var retval = (string)UP_AVSpeechUtterance_get_voice(Uuid);
+                var retval = UP_AVSpeechUtterance_get_voice(Uuid);
                 return _ObjectCache._Create(typeof(AVSpeechSynthesisVoice), retval) as AVSpeechSynthesisVoice;
             }
             set

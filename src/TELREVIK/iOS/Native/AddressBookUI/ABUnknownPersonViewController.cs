@@ -213,7 +213,7 @@ namespace TELREVIK.iOS.Native.AddressBookUI {
 
         private System.Action<ABUnknownPersonViewController, TELREVIK.iOS.Native.AddressBook.ABRecord> _unknownPersonViewController_didResolveToPerson__handler {
             set {
-                UP_ABUnknownPersonViewControllerDelegate_set__unknownPersonViewController_didResolveToPerson__handler(Uuid, value == null ? "" :_CallbackCache._Add(new _CallbackCache.HelperDelegate(_set__unknownPersonViewController_didResolveToPerson__handler_value_callback), (Delegate)value, this));
+                UP_ABUnknownPersonViewControllerDelegate_set__unknownPersonViewController_didResolveToPerson__handler(Uuid, value == null ? "" :_CallbackCache._Add(new _CallbackCache.HelperDelegate(_set__unknownPersonViewController_didResolveToPerson__handler_value_callback), value, this));
             }
         }
 
@@ -226,7 +226,7 @@ namespace TELREVIK.iOS.Native.AddressBookUI {
         }
         private System.Func<ABUnknownPersonViewController, TELREVIK.iOS.Native.AddressBook.ABRecord, int, int, bool> _unknownPersonViewController_shouldPerformDefaultActionForPerson_property_identifier__handler {
             set {
-                UP_ABUnknownPersonViewControllerDelegate_set__unknownPersonViewController_shouldPerformDefaultActionForPerson_property_identifier__handler(Uuid, value == null ? "" :_CallbackCache._Add(new _CallbackCache.HelperDelegate(_set__unknownPersonViewController_shouldPerformDefaultActionForPerson_property_identifier__handler_value_callback), (Delegate)value, this));
+                UP_ABUnknownPersonViewControllerDelegate_set__unknownPersonViewController_shouldPerformDefaultActionForPerson_property_identifier__handler(Uuid, value == null ? "" :_CallbackCache._Add(new _CallbackCache.HelperDelegate(_set__unknownPersonViewController_shouldPerformDefaultActionForPerson_property_identifier__handler_value_callback), value, this));
             }
         }
 

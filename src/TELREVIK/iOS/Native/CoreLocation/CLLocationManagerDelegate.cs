@@ -227,7 +227,7 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		{
 			set
 			{
-				UP_CLLocationManagerDelegate_set__locationManager_didChangeAuthorizationStatus__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManager_didChangeAuthorizationStatus__handler_value_callback), value, (TELREVIK.iOS.Native.Internals._IosBaseClass) this));
+				UP_CLLocationManagerDelegate_set__locationManager_didChangeAuthorizationStatus__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManager_didChangeAuthorizationStatus__handler_value_callback), value, this));
 			}
 		}
 		
@@ -244,7 +244,7 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		{
 			set
 			{
-				UP_CLLocationManagerDelegate_set__locationManager_didEnterRegion__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManager_didEnterRegion__handler_value_callback), value, (TELREVIK.iOS.Native.Internals._IosBaseClass) this));
+				UP_CLLocationManagerDelegate_set__locationManager_didEnterRegion__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManager_didEnterRegion__handler_value_callback), value, this));
 			}
 		}
 		
@@ -261,7 +261,7 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		{
 			set
 			{
-				UP_CLLocationManagerDelegate_set__locationManager_didExitRegion__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManager_didExitRegion__handler_value_callback), value, (TELREVIK.iOS.Native.Internals._IosBaseClass) this));
+				UP_CLLocationManagerDelegate_set__locationManager_didExitRegion__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManager_didExitRegion__handler_value_callback), value, this));
 			}
 		}
 		
@@ -278,7 +278,7 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		{
 			set
 			{
-				UP_CLLocationManagerDelegate_set__locationManager_didFailWithError__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManager_didFailWithError__handler_value_callback), value, (TELREVIK.iOS.Native.Internals._IosBaseClass) this));
+				UP_CLLocationManagerDelegate_set__locationManager_didFailWithError__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManager_didFailWithError__handler_value_callback), value, this));
 			}
 		}
 		
@@ -295,7 +295,7 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		{
 			set
 			{
-				UP_CLLocationManagerDelegate_set__locationManager_didFinishDeferredUpdatesWithError__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManager_didFinishDeferredUpdatesWithError__handler_value_callback), value, (TELREVIK.iOS.Native.Internals._IosBaseClass) this));
+				UP_CLLocationManagerDelegate_set__locationManager_didFinishDeferredUpdatesWithError__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManager_didFinishDeferredUpdatesWithError__handler_value_callback), value, this));
 			}
 		}
 		
@@ -312,7 +312,7 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		{
 			set
 			{
-				UP_CLLocationManagerDelegate_set__locationManager_didStartMonitoringForRegion__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManager_didStartMonitoringForRegion__handler_value_callback), value, (TELREVIK.iOS.Native.Internals._IosBaseClass) this));
+				UP_CLLocationManagerDelegate_set__locationManager_didStartMonitoringForRegion__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManager_didStartMonitoringForRegion__handler_value_callback), value, this));
 			}
 		}
 		
@@ -329,7 +329,7 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		{
 			set
 			{
-				UP_CLLocationManagerDelegate_set__locationManager_didUpdateHeading__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManager_didUpdateHeading__handler_value_callback), value, (TELREVIK.iOS.Native.Internals._IosBaseClass) this));
+				UP_CLLocationManagerDelegate_set__locationManager_didUpdateHeading__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManager_didUpdateHeading__handler_value_callback), value, this));
 			}
 		}
 		
@@ -346,7 +346,7 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		{
 			set
 			{
-				UP_CLLocationManagerDelegate_set__locationManager_didUpdateLocations__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManager_didUpdateLocations__handler_value_callback), value, (TELREVIK.iOS.Native.Internals._IosBaseClass) this));
+				UP_CLLocationManagerDelegate_set__locationManager_didUpdateLocations__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManager_didUpdateLocations__handler_value_callback), value, this));
 			}
 		}
 		
@@ -363,7 +363,7 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		{
 			set
 			{
-				UP_CLLocationManagerDelegate_set__locationManager_monitoringDidFailForRegion_withError__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManager_monitoringDidFailForRegion_withError__handler_value_callback), value, (TELREVIK.iOS.Native.Internals._IosBaseClass) this));
+				UP_CLLocationManagerDelegate_set__locationManager_monitoringDidFailForRegion_withError__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManager_monitoringDidFailForRegion_withError__handler_value_callback), value, this));
 			}
 		}
 		
@@ -381,7 +381,7 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		{
 			set
 			{
-				UP_CLLocationManagerDelegate_set__locationManagerDidPauseLocationUpdates__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManagerDidPauseLocationUpdates__handler_value_callback), value, (TELREVIK.iOS.Native.Internals._IosBaseClass) this));
+				UP_CLLocationManagerDelegate_set__locationManagerDidPauseLocationUpdates__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManagerDidPauseLocationUpdates__handler_value_callback), value, this));
 			}
 		}
 		
@@ -397,7 +397,7 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		{
 			set
 			{
-				UP_CLLocationManagerDelegate_set__locationManagerDidResumeLocationUpdates__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManagerDidResumeLocationUpdates__handler_value_callback), value, (TELREVIK.iOS.Native.Internals._IosBaseClass) this));
+				UP_CLLocationManagerDelegate_set__locationManagerDidResumeLocationUpdates__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManagerDidResumeLocationUpdates__handler_value_callback), value, this));
 			}
 		}
 		
@@ -413,7 +413,7 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		{
 			set
 			{
-				UP_CLLocationManagerDelegate_set__locationManagerShouldDisplayHeadingCalibration__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManagerShouldDisplayHeadingCalibration__handler_value_callback), value, (TELREVIK.iOS.Native.Internals._IosBaseClass) this));
+				UP_CLLocationManagerDelegate_set__locationManagerShouldDisplayHeadingCalibration__handler(this.Uuid, ((object) value) == null ? "" : TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_set__locationManagerShouldDisplayHeadingCalibration__handler_value_callback), value, this));
 			}
 		}
 		

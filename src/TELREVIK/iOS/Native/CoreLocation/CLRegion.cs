@@ -44,7 +44,7 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		public CLRegion(CLLocationCoordinate2D center, double radius, string identifier)
 			: base(_IosBaseClass._newHelper)
 		{
-			string uuid = UP_CLRegion_alloc_initCircularRegionWithCenter_radius_identifier_("CLRegion", _Serializer._Serialize((object)center), radius, identifier);
+			string uuid = UP_CLRegion_alloc_initCircularRegionWithCenter_radius_identifier_("CLRegion", _Serializer._Serialize(center), radius, identifier);
 			if(uuid != null && uuid.Length > 0)
 				_Init("CLRegion", uuid);
 			else
@@ -101,7 +101,7 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		protected static extern bool UP_CLRegion_containsCoordinate_ (string objUuid, string coordinate);
 		public virtual bool ContainsCoordinate(CLLocationCoordinate2D coordinate)
 		{
-			return UP_CLRegion_containsCoordinate_(Uuid, _Serializer._Serialize((object)coordinate));
+			return UP_CLRegion_containsCoordinate_(Uuid, _Serializer._Serialize(coordinate));
 		}
 		#endregion
 	}

@@ -119,7 +119,7 @@ public event System.EventHandler<DidCompleteEventArgs> DidComplete {
 				return obj as EKEventViewDelegate;
 			}
 			set {
-				UP_EKEventViewController_set_delegate(Uuid, (value != null ? ((_IosBaseClass)value).Uuid : ""));
+				UP_EKEventViewController_set_delegate(Uuid, (value != null ? value.Uuid : ""));
 			}
 
 		}
@@ -130,7 +130,7 @@ public event System.EventHandler<DidCompleteEventArgs> DidComplete {
 				return obj as TELREVIK.iOS.Native.EventKit.EKEvent;
 			}
 			set {
-				UP_EKEventViewController_set_event(Uuid, (value != null ? ((_IosBaseClass)value).Uuid : ""));
+				UP_EKEventViewController_set_event(Uuid, (value != null ? value.Uuid : ""));
 			}
 
 		}

@@ -83,7 +83,7 @@ public class NSComparisonPredicate : NSPredicate {
   private static object _predicateWithBlock__block_callback(
       Delegate _callbackGeneric, Dictionary<string, object> args) {
     var _callback = _callbackGeneric as System.Func<object, Dictionary<object, object>, bool>;
-    var evaluatedObject = (System.Object)_Serializer._Deserialize(args["evaluatedObject"]);
+    var evaluatedObject = _Serializer._Deserialize(args["evaluatedObject"]);
     var bindings = _Serializer._Deserialize(args["bindings"]) as Dictionary<object, object>;
     var _cs_retVal = _callback.Invoke(evaluatedObject, bindings);
     return _Serializer._Serialize(_cs_retVal);

@@ -419,7 +419,7 @@ namespace TELREVIK.iOS.Native.MediaPlayer {
 		}
 		public virtual Size naturalSize {
 			get {
-				return (Size)_Serializer._Deserialize((object)UP_MPMoviePlayerController_get_naturalSize(this.Uuid));
+				return (Size)_Serializer._Deserialize(UP_MPMoviePlayerController_get_naturalSize(this.Uuid));
 			}
 		}
 		public virtual double playableDuration {
@@ -505,7 +505,7 @@ namespace TELREVIK.iOS.Native.MediaPlayer {
 			UP_MPMoviePlayerController_cancelAllThumbnailImageRequests(this.Uuid);
 		}
 		public virtual void RequestThumbnailImagesAtTimes(object[] playbackTimes, MPMovieTimeOption option) {
-			UP_MPMoviePlayerController_requestThumbnailImagesAtTimes_timeOption_(this.Uuid, _Serializer._Serialize((object)playbackTimes), (int)option);
+			UP_MPMoviePlayerController_requestThumbnailImagesAtTimes_timeOption_(this.Uuid, _Serializer._Serialize(playbackTimes), (int)option);
 		}
 		public virtual void SetFullscreen(bool fullscreen, bool animated) {
 			UP_MPMoviePlayerController_setFullscreen_animated_(this.Uuid, fullscreen, animated);
@@ -515,7 +515,7 @@ namespace TELREVIK.iOS.Native.MediaPlayer {
 			return _ObjectCache._Create(typeof(UIImage), uuid) as UIImage;
 		}
 		public virtual object[] TimedMetadata() {
-			return (_Serializer._Deserialize((object)UP_MPMoviePlayerController_timedMetadata(this.Uuid))) as object[];
+			return (_Serializer._Deserialize(UP_MPMoviePlayerController_timedMetadata(this.Uuid))) as object[];
 		}
 		public virtual void BeginSeekingBackward() {
 			UP_MPMoviePlayerController_beginSeekingBackward(this.Uuid);

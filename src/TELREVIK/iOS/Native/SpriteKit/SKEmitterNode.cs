@@ -689,7 +689,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
             get
             {
                 var objUuid = UP_SKEmitterNode_get_particlePosition(Uuid);
-                return (UnityEngine.Vector2)(object)_Serializer._Deserialize (objUuid);
+                return (UnityEngine.Vector2)_Serializer._Deserialize (objUuid);
             }
             
             set
@@ -702,7 +702,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
             get
             {
                 var objUuid = UP_SKEmitterNode_get_particlePositionRange(Uuid);
-                return (TELREVIK.iOS.Native.CoreGraphics.CGVector)(object)_Serializer._Deserialize (objUuid);
+                return (TELREVIK.iOS.Native.CoreGraphics.CGVector)_Serializer._Deserialize (objUuid);
             }
             
             set
@@ -800,7 +800,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
             get
             {
                 var objUuid = UP_SKEmitterNode_get_particleSize(Uuid);
-                return (TELREVIK.Utils.Size)(object)_Serializer._Deserialize (objUuid);
+                return (TELREVIK.Utils.Size)_Serializer._Deserialize (objUuid);
             }
             
             set

@@ -74,7 +74,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
 		/// <param name="times">Times.</param>
 		public SKKeyframeSequence (object[] values, object[] times) : base(_newHelper)
 		{
-			var uuid = UP_SKKeyframeSequence_alloc_initWithKeyframeValues_times_("SKKeyframeSequence",_Serializer._Serialize((object)values),_Serializer._Serialize((object)times));
+			var uuid = UP_SKKeyframeSequence_alloc_initWithKeyframeValues_times_("SKKeyframeSequence",_Serializer._Serialize(values),_Serializer._Serialize(times));
 			if (uuid != null && uuid.Length > 0)
 			{
 				_Init("SKKeyframeSequence", uuid);
@@ -180,7 +180,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
 		public virtual object GetKeyframeValue(uint index)
 		{
 			var _rc_ = UP_SKKeyframeSequence_getKeyframeValueForIndex_(Uuid, index);
-			return _Serializer._Deserialize ((object)_rc_);
+			return _Serializer._Deserialize (_rc_);
 		}
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "UP_SKKeyframeSequence_removeKeyframeAtIndex_")]
 		protected extern static void UP_SKKeyframeSequence_removeKeyframeAtIndex_(string objUuid, uint index);
@@ -211,7 +211,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
 		public virtual object SampleAtTime(float time)
 		{
 			var _rc_ = UP_SKKeyframeSequence_sampleAtTime_(Uuid, time);
-			return _Serializer._Deserialize ((object)_rc_);
+			return _Serializer._Deserialize (_rc_);
 		}
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "UP_SKKeyframeSequence_setKeyframeTime_forIndex_")]
 		protected extern static void UP_SKKeyframeSequence_setKeyframeTime_forIndex_(string objUuid, float time, uint index);

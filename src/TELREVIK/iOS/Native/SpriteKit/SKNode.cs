@@ -174,7 +174,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
                 var _tmp = UP_SKNode_get_physicsBody(this.Uuid);
                 return Internals._ObjectCache._Create(typeof(SKPhysicsBody), _tmp) as SKPhysicsBody;
             }
-            set { UP_SKNode_set_physicsBody(this.Uuid, value == null ? string.Empty : ((Internals._IosBaseClass) value).Uuid); }
+            set { UP_SKNode_set_physicsBody(this.Uuid, value == null ? string.Empty : value.Uuid); }
         }
         
         // C: @property (nonatomic, assign, getter=position) CGPoint position;

@@ -158,7 +158,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
 				return _ObjectCache._Create(typeof(SKPhysicsContactDelegate), objUuid) as SKPhysicsContactDelegate;
 			}
 			set{
-				UP_SKPhysicsWorld_set_contactDelegate(this.Uuid, ((object)value == null ? "" : ((_IosBaseClass)value).Uuid));
+				UP_SKPhysicsWorld_set_contactDelegate(this.Uuid, ((object)value == null ? "" : value.Uuid));
 			}
 		}
 
@@ -195,7 +195,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
 		/// <param name="joint">The physics joint to add to the scene.</param>
 		public virtual void AddJoint(SKPhysicsJoint joint)
 		{
-			UP_SKPhysicsWorld_addJoint_(this.Uuid, ((object)joint == null ? "" : ((_IosBaseClass)joint).Uuid));
+			UP_SKPhysicsWorld_addJoint_(this.Uuid, ((object)joint == null ? "" : joint.Uuid));
 		}
 
 		/// <summary>
@@ -306,7 +306,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
 		/// <param name="joint">The physics joint to remove from the scene.</param>
 		public virtual void RemoveJoint(SKPhysicsJoint joint)
 		{
-			UP_SKPhysicsWorld_removeJoint_(this.Uuid, ((object)joint == null ? "" : ((_IosBaseClass)joint).Uuid));
+			UP_SKPhysicsWorld_removeJoint_(this.Uuid, ((object)joint == null ? "" : joint.Uuid));
 		}
 
 	}

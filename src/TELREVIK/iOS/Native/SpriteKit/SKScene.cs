@@ -211,7 +211,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
 				return _ObjectCache._Create(typeof(UIColor), objUuid) as UIColor;
 			}
 			set{
-				UP_SKScene_set_backgroundColor(this.Uuid, ((object)value == null ? "" : ((_IosBaseClass)value).Uuid));
+				UP_SKScene_set_backgroundColor(this.Uuid, ((object)value == null ? "" : value.Uuid));
 			}
 		}
 
@@ -233,7 +233,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
 		{
 			get{
 				int __unmarshalled = UP_SKScene_get_scaleMode(this.Uuid);
-				return (SKSceneScaleMode)(int)__unmarshalled;
+				return (SKSceneScaleMode)__unmarshalled;
 			}
 			set{
 				UP_SKScene_set_scaleMode(this.Uuid, (int)value);
@@ -311,7 +311,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
 		/// <returns>None.</returns>
 		public virtual void DidMoveToView(SKView view)
 		{
-			UP_SKScene_didMoveToView_(this.Uuid, ((object)view == null ? "" : ((_IosBaseClass)view).Uuid));
+			UP_SKScene_didMoveToView_(this.Uuid, ((object)view == null ? "" : view.Uuid));
 		}
 
 		/// <summary>
@@ -339,7 +339,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
 		/// <returns>None.</returns>
 		public virtual void WillMove(SKView view)
 		{
-			UP_SKScene_willMoveFromView_(this.Uuid, ((object)view == null ? "" : ((_IosBaseClass)view).Uuid));
+			UP_SKScene_willMoveFromView_(this.Uuid, ((object)view == null ? "" : view.Uuid));
 		}
 
 	}

@@ -146,7 +146,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
 		{
 			get{
 				int __unmarshalled = UP_SKShapeNode_get_blendMode(this.Uuid);
-				return (SKBlendMode)(int)__unmarshalled;
+				return (SKBlendMode)__unmarshalled;
 			}
 			set{
 				UP_SKShapeNode_set_blendMode(this.Uuid, (int)value);
@@ -163,7 +163,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
 				return _ObjectCache._Create(typeof(UIColor), objUuid) as UIColor;
 			}
 			set{
-				UP_SKShapeNode_set_fillColor(this.Uuid, ((object)value == null ? "" : ((_IosBaseClass)value).Uuid));
+				UP_SKShapeNode_set_fillColor(this.Uuid, ((object)value == null ? "" : value.Uuid));
 			}
 		}
 
@@ -203,7 +203,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
 				return _ObjectCache._Create(typeof(CGPath), objUuid) as CGPath;
 			}
 			set{
-				UP_SKShapeNode_set_path(this.Uuid, ((object)value == null ? "" : ((_IosBaseClass)value).Uuid));
+				UP_SKShapeNode_set_path(this.Uuid, ((object)value == null ? "" : value.Uuid));
 			}
 		}
 
@@ -217,7 +217,7 @@ namespace TELREVIK.iOS.Native.SpriteKit
 				return _ObjectCache._Create(typeof(UIColor), objUuid) as UIColor;
 			}
 			set{
-				UP_SKShapeNode_set_strokeColor(this.Uuid, ((object)value == null ? "" : ((_IosBaseClass)value).Uuid));
+				UP_SKShapeNode_set_strokeColor(this.Uuid, ((object)value == null ? "" : value.Uuid));
 			}
 		}
 

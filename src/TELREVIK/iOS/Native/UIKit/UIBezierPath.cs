@@ -81,7 +81,7 @@ namespace TELREVIK.iOS.Native.UIKit
 		public static UIBezierPath BezierPath (Vector2 center, float radius, float startAngle, float endAngle, bool clockwise)
 		{
 			string resultUuid = UP_UIBezierPath_bezierPathWithArcCenter_radius_startAngle_endAngle_clockwise_(
-				Serializer._Serialize ((object)center), radius, startAngle, endAngle, clockwise );
+				Serializer._Serialize (center), radius, startAngle, endAngle, clockwise );
 			return ObjectCache._Create (typeof (UIBezierPath), resultUuid) as UIBezierPath;
 		}
 
@@ -93,27 +93,27 @@ namespace TELREVIK.iOS.Native.UIKit
 
 		public static UIBezierPath BezierPathWithOvalInRect(Rect rect)
 		{
-			string resultUuid = UP_UIBezierPath_bezierPathWithOvalInRect_(Serializer._Serialize ((object)rect));
+			string resultUuid = UP_UIBezierPath_bezierPathWithOvalInRect_(Serializer._Serialize (rect));
 			return ObjectCache._Create (typeof (UIBezierPath), resultUuid) as UIBezierPath;
 		}
 
 		public static UIBezierPath BezierPath(Rect rect)
 		{
-			string resultUuid = UP_UIBezierPath_bezierPathWithRect_(Serializer._Serialize ((object)rect));
+			string resultUuid = UP_UIBezierPath_bezierPathWithRect_(Serializer._Serialize (rect));
 			return ObjectCache._Create (typeof (UIBezierPath), resultUuid) as UIBezierPath;
 		}
 
 		public static UIBezierPath BezierPath(Rect rect, UIRectCorner corners, Size cornerRadii)
 		{
 			string resultUuid = UP_UIBezierPath_bezierPathWithRoundedRect_byRoundingCorners_cornerRadii_
-				(Serializer._Serialize ((object)rect), (uint)corners, Serializer._Serialize ((object)cornerRadii));
+				(Serializer._Serialize (rect), (uint)corners, Serializer._Serialize (cornerRadii));
 			return ObjectCache._Create (typeof (UIBezierPath), resultUuid) as UIBezierPath;
 		}
 
 		public static UIBezierPath BezierPath(Rect rect, float cornerRadius)
 		{
 			string resultUuid = UP_UIBezierPath_bezierPathWithRoundedRect_cornerRadius_(
-				Serializer._Serialize ((object)rect), cornerRadius );
+				Serializer._Serialize (rect), cornerRadius );
 			return ObjectCache._Create (typeof (UIBezierPath), resultUuid) as UIBezierPath;
 		}
 
@@ -254,7 +254,7 @@ namespace TELREVIK.iOS.Native.UIKit
 		public virtual void AddArc(Vector2 center, float radius, float startAngle, float endAngle, bool clockwise)
 		{
 			UP_UIBezierPath_addArcWithCenter_radius_startAngle_endAngle_clockwise_(Uuid,
-					Serializer._Serialize ((object)center), radius, startAngle, endAngle, clockwise);
+					Serializer._Serialize (center), radius, startAngle, endAngle, clockwise);
 		}
 		public virtual void AddClip()
 		{
@@ -263,17 +263,17 @@ namespace TELREVIK.iOS.Native.UIKit
 		public virtual void AddCurveToPoint(Vector2 endPoint, Vector2 controlPoint1, Vector2 controlPoint2)
 		{
 			UP_UIBezierPath_addCurveToPoint_controlPoint1_controlPoint2_(Uuid,
-					Serializer._Serialize ((object)endPoint), Serializer._Serialize ((object)controlPoint1),
-					Serializer._Serialize ((object)controlPoint2));
+					Serializer._Serialize (endPoint), Serializer._Serialize (controlPoint1),
+					Serializer._Serialize (controlPoint2));
 		}
 		public virtual void AddLineToPoint(Vector2 point)
 		{
-			UP_UIBezierPath_addLineToPoint_(Uuid, Serializer._Serialize ((object)point));
+			UP_UIBezierPath_addLineToPoint_(Uuid, Serializer._Serialize (point));
 		}
 		public virtual void AddQuadCurveToPoint(Vector2 endPoint, Vector2 controlPoint)
 		{
 			UP_UIBezierPath_addQuadCurveToPoint_controlPoint_(Uuid,
-					Serializer._Serialize ((object)endPoint), Serializer._Serialize ((object)controlPoint));
+					Serializer._Serialize (endPoint), Serializer._Serialize (controlPoint));
 		}
 		public virtual void AppendPath(UIBezierPath bezierPath)
 		{
@@ -281,7 +281,7 @@ namespace TELREVIK.iOS.Native.UIKit
 		}
 		public virtual void ApplyTransform(Matrix4x4 transform)
 		{
-			UP_UIBezierPath_applyTransform_(Uuid, Serializer._Serialize ((object)transform));
+			UP_UIBezierPath_applyTransform_(Uuid, Serializer._Serialize (transform));
 		}
 		public virtual UIBezierPath BezierPathByReversingPath()
 		{
@@ -294,7 +294,7 @@ namespace TELREVIK.iOS.Native.UIKit
 		}
 		public virtual bool ContainsPoint(Vector2 point)
 		{
-			return UP_UIBezierPath_containsPoint_(Uuid, Serializer._Serialize ((object)point));
+			return UP_UIBezierPath_containsPoint_(Uuid, Serializer._Serialize (point));
 		}
 		public virtual void Fill()
 		{
@@ -305,7 +305,7 @@ namespace TELREVIK.iOS.Native.UIKit
 		}
 		public virtual void MoveToPoint(Vector2 point)
 		{
-			UP_UIBezierPath_moveToPoint_(Uuid, Serializer._Serialize ((object)point));
+			UP_UIBezierPath_moveToPoint_(Uuid, Serializer._Serialize (point));
 		}
 		public virtual void RemoveAllPoints()
 		{
