@@ -226,8 +226,7 @@ namespace TELREVIK.iOS.Native.Foundation
 
 		public static bool InstancesRespondToSelector (string selectorName)
 		{
-			bool res = NSObject.UP_NSObject_instancesRespondToSelector ("NSURL", selectorName);
-			return res;
+			return NSObject.UP_NSObject_instancesRespondToSelector ("NSURL", selectorName);
 		}
 
 		public static bool ClassExists
@@ -258,8 +257,7 @@ namespace TELREVIK.iOS.Native.Foundation
 
 		public static bool WriteBookmarkData (NSData bookmarkData, NSURL bookmarkFileURL, NSURLBookmarkCreationOptions options, NSError error)
 		{
-			bool __result = UP_NSURL_writeBookmarkData_toURL_options_error_ ((bookmarkData==null ? "" : bookmarkData.Uuid), (bookmarkFileURL==null ? "" : bookmarkFileURL.Uuid), (uint)options, (error==null ? "" : error.Uuid));
-			return __result;
+			return UP_NSURL_writeBookmarkData_toURL_options_error_ ((bookmarkData==null ? "" : bookmarkData.Uuid), (bookmarkFileURL==null ? "" : bookmarkFileURL.Uuid), (uint)options, (error==null ? "" : error.Uuid));
 		}
 
 		public virtual string AbsoluteString ()

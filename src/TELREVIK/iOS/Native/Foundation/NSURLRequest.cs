@@ -109,8 +109,7 @@ namespace TELREVIK.iOS.Native.Foundation
 
 		public static bool InstancesRespondToSelector (string selectorName)
 		{
-			bool res = NSObject.UP_NSObject_instancesRespondToSelector ("NSURLRequest", selectorName);
-			return res;
+			return NSObject.UP_NSObject_instancesRespondToSelector ("NSURLRequest", selectorName);
 		}
 
 		public static bool ClassExists

@@ -161,8 +161,7 @@ public class UIImage: NSObject
         CGImage _cgImage = CGImage.FromTexture2D(texture);
         if(_cgImage != null)
         {
-            UIImage image = new UIImage(_cgImage);
-            return image;
+            return new UIImage(_cgImage);
         }
         
         return null;
