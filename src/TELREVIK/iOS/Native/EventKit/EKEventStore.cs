@@ -262,7 +262,7 @@ namespace TELREVIK.iOS.Native.EventKit
 		/// Calendars
 		/// </summary>
 		/// <remarks>Method Availability iOS 4.0 or later.</remarks>
-		/// <param name="entityType">EKEventTypeEvent or EKEventTypeReminder.</param>
+		/// <param name="entityType">EKEntityTypeEvent or EKEntityTypeReminder.</param>
 		/// <returns>An array of EKCalendar objects. For EKEntityTypeReminder, calendar objects for this entity type are only returned if the application has access to reminders data. Otherwise, nil is returned. This method always returns valid calendars when your app runs on version of iOS prior to 6.0.</returns>
 		public virtual object[] Calendars(EKEntityType entityType)
 		{
